@@ -68,7 +68,7 @@ public class choosingscript : MonoBehaviour {
 		}
 		else if (PlayerPrefs.GetFloat ("bt") < 100) {
 			GUI.Box(new Rect (Screen.width /1.5f, Screen.height/2f, Screen.width/18f, Screen.height/10f), string.Empty, locked);	
-			youhave.text = "You Have: " + PlayerPrefs.GetFloat ("bt").ToString ()+ " Seconds";
+			youhave.text = "You Have: " + PlayerPrefs.GetFloat ("bt") + " Seconds";
 			need1.text = string.Empty;
 			need2.text = "100 Seconds";
 		}
